@@ -75,14 +75,18 @@ public class RandomPauseLoop : MonoBehaviour
 
     private void checkForStop()
     {
-        // The first leg has no previous waypoint, so no pause is taken on it.
+        // The first leg has no previous waypoint, and a pause clears it, so no pause is taken on
+        // the first leg and one on each other.
         if (previousWayPoint != null)
         {
             // Point on the current leg at fraction randomStop from the previous waypoint; with
             // randomStop 0.25 it lies a quarter of the way along.
             Vector3 stop = (1 - randomStop) * previousWayPoint.position + randomStop * targetWayPoint.position;
-            if (transform.position == stop)
+            // Walking may step past the stop point, so the walker is put back on it.
+            if (Vector3.Distance(transform.position, targetWayPoint.position) <= Vector3.Distance(stop, targetWayPoint.position))
             {
+                transform.position = stop;
+                previousWayPoint = null;
                 this.isMoving = false;
                 // The pause lasts between 0 and 10 seconds.
                 this.remTimeStopped = (float)r.NextDouble() * 10;

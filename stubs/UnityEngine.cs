@@ -18,6 +18,7 @@ public class GameObject
 
 public static class Time { public static float deltaTime; }
 
+#pragma warning disable CS0660, CS0661
 public struct Vector3
 {
     public float x, y, z;

@@ -26,4 +26,7 @@ public class RandomPauseLoopTests
 
     [Fact]
     public void WalksTheWaypointsInOrderAndLoops() => Assert.StartsWith("0120", string.Concat(Walk().Where(char.IsDigit)));
+
+    [Fact]
+    public void PausesOnceOnEachLegAfterTheFirst() => Assert.Matches("^-*0(-*p{1,21}-*[120])+-*(p{1,21}-*)?$", Walk());
 }
